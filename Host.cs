@@ -1,0 +1,42 @@
+// Plays Unity's part: builds the scene, sends Spinner its start, frames and clicks.
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Host
+{
+	public static Spinner Scene()
+	{
+		new GameObject("Wheel", new Renderer());
+		new GameObject("SpinMe", new Text { text = "SPIN!!!" });
+		new GameObject("Canvas", new Dropdown());
+		var spinner = new Spinner { wheel1 = new Material(), wheel2 = new(), wheel3 = new() };
+		spinner.SendMessage("Start");
+		return spinner;
+	}
+
+	public static void Pick(string label)
+	{
+		var how = GameObject.Find("Canvas").GetComponent<Dropdown>();
+		if (!how.options.Exists(o => o.text == label))
+			how.options.Add(new Dropdown.OptionData { text = label });
+		how.value = how.options.FindIndex(o => o.text == label);
+	}
+
+	static void Main(string[] args)
+	{
+		var spinner = Scene();
+		foreach (var arg in args)
+			if (arg == "spin")
+			{
+				spinner.spinMe();
+				do spinner.SendMessage("Update");
+				while (GameObject.Find("SpinMe").GetComponent<Text>().text != "SPIN!!!");
+				Console.WriteLine(GameObject.Find("Wheel").transform.localRotation.eulerAngles.y);
+			}
+			else
+			{
+				Pick(arg);
+				spinner.changeLayout();
+			}
+	}
+}
