@@ -17,9 +17,8 @@ public static class Host
 	public static void Pick(string label)
 	{
 		var how = GameObject.Find("Canvas").GetComponent<Dropdown>();
-		if (!how.options.Exists(o => o.text == label))
-			how.options.Add(new Dropdown.OptionData { text = label });
-		how.value = how.options.FindIndex(o => o.text == label);
+		how.options.Add(new Dropdown.OptionData { text = label });
+		how.value = how.options.Count - 1;
 	}
 
 	static void Main(string[] args)
