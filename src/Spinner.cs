@@ -81,6 +81,6 @@ public class Spinner : MonoBehaviour
         // The frame rate starts at the tick count and drops by one each frame, which is what makes
         // the wheel slow down.
         Application.targetFrameRate = ticks;
-        stopMe=!stopMe;
+        stopMe=false;
 	}
 }

@@ -10,6 +10,7 @@ public class Tests
 		var spinner = Host.Scene();
 		var label = GameObject.Find("SpinMe").GetComponent<Text>();
 		spinner.spinMe();
+		spinner.spinMe();
 		int ticks = Application.targetFrameRate;
 		for (int rate = ticks; rate > 0; rate--)
 		{
