@@ -65,7 +65,7 @@ public class Spinner : MonoBehaviour
 	public void spinMe()
 	 {
 		// Range(1,73) on ints excludes 73, so the target is a multiple of 5 from 5 to 360.
-		myPos=(int)(UnityEngine.Random.Range(1,73)*5);
+		myPos=UnityEngine.Random.Range(1,73)*5;
         GameObject go = GameObject.Find("Wheel");
         GameObject go2 = GameObject.Find("SpinMe");
         go2.GetComponentInChildren<Text>().text="";
