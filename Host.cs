@@ -16,9 +16,9 @@ public static class Host
 
 	public static void Pick(string label)
 	{
-		var how = GameObject.Find("Canvas").GetComponent<Dropdown>();
-		how.options.Add(new Dropdown.OptionData { text = label });
-		how.value = how.options.Count - 1;
+		var dropdown = GameObject.Find("Canvas").GetComponent<Dropdown>();
+		dropdown.options.Add(new Dropdown.OptionData { text = label });
+		dropdown.value = dropdown.options.Count - 1;
 	}
 
 	static void Main(string[] args)

@@ -24,8 +24,8 @@ public class Spinner : MonoBehaviour
     public void changeLayout()
     {
 	    GameObject go = GameObject.Find("Wheel");
-		Dropdown how = GameObject.Find("Canvas").GetComponentInChildren<Dropdown>();
-		String w = how.options[how.value].text;
+		Dropdown dropdown = GameObject.Find("Canvas").GetComponentInChildren<Dropdown>();
+		String w = dropdown.options[dropdown.value].text;
 		// Any option other than these two labels gets the third wheel.
 		if (w.Equals("Round 1")) {
 			Debug.Log("A");
